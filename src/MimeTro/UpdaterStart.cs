@@ -13,10 +13,10 @@ namespace SelsaRen.Common.UI.Forms
             try
             {
                 Application.EnableVisualStyles();
-                if (System.IO.File.Exists(Environment.CurrentDirectory + "\\SelsaRen.Common.AppUpdater.dll"))
+                if (System.IO.File.Exists(Application.StartupPath + "\\SelsaRen.Common.AppUpdater.dll"))
                 {
                     Form newForm = null;
-                    Assembly asm = Assembly.LoadFile(Environment.CurrentDirectory + "\\SelsaRen.Common.AppUpdater.dll");
+                    Assembly asm = Assembly.LoadFile(Application.StartupPath + "\\SelsaRen.Common.AppUpdater.dll");
 
                     foreach (Type type in asm.GetTypes())
                     {
