@@ -22,9 +22,7 @@ namespace SelsaRen.Common.UI.Forms
                     {
                         if (type.IsClass && type.Name == "FileCopier")
                         {
-                            object o = Activator.CreateInstance(type);
-
-                            newForm = o as Form;
+                            newForm = Activator.CreateInstance(type) as Form;
                         }
                     }
                     if (newForm != null)
